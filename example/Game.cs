@@ -15,7 +15,7 @@ public static class Game
         {
             Vector3 ball = Find<PlayerController>().transform.position;
             int walls = GameObject.scene.Count(g => g.name == "wall(Clone)");
-            int roads = GameObject.scene.Count(g => g.name.EndsWith(")")) - walls;
+            int roads = GameObject.scene.Count(g => g.name.EndsWith("(Clone)")) - walls;
             Console.WriteLine($"{ball.x:0.00} {ball.y:0.00} {ball.z:0.00} camera {Find<CameraMover>().transform.position.z:0.00} roads {roads} walls {walls} {Find<Score>().txt.text}");
         }
     }

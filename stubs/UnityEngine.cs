@@ -120,7 +120,7 @@ public class MonoBehaviour : Component
         });
     }
 
-    // By name, as Unity does.
+    // Calls a method by name, private too, as Unity does.
     internal void Send(string method) => GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.Invoke(this, null);
 }
 
