@@ -120,7 +120,6 @@ public class MonoBehaviour : Component
         });
     }
 
-    // Calls a method by name, private too, as Unity does.
     internal void Send(string method) => GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.Invoke(this, null);
 }
 

@@ -3,13 +3,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One class, as the tests share the engine's statics.
 public class GameTests
 {
     public GameTests()
     {
         Game.Load();
-        CameraMover.multiplayer = 1f;
     }
 
     static string Run(string keys, int frames)
@@ -68,6 +66,7 @@ public class GameTests
         Game.Step("restart");
         Assert.DoesNotContain(GameObject.scene, g => g.name.EndsWith("(Clone)"));
         Assert.Equal("Score:0", Run("", 1));
+        Assert.True(CameraMover.multiplayer < 1.001f);
         Assert.False(Game.Step("quit"));
     }
 }

@@ -7,6 +7,12 @@ public class CameraMover : MonoBehaviour
 
     public static float multiplayer = 1f;
 
+    // A static outlives the scene.
+    void Start()
+    {
+        multiplayer = 1f;
+    }
+
     // Update is called once per frame
     void Update()
     {
