@@ -35,7 +35,7 @@ public class GameTests
     public void CameraSpeedsUpAndPassesAStillBall()
     {
         Assert.Equal("Score:0", Run("", 200));
-        Assert.True(CameraMover.multiplayer > 1f);
+        Assert.True(CameraMover.multiplier > 1f);
         Assert.Equal(" Game Over\n   Score: 0", Run("", 100));
     }
 
@@ -43,7 +43,7 @@ public class GameTests
     public void ScoreGrowsWithDistance()
     {
         string text = Run("W", 50);
-        int score = (int)(Game.Find<PlayerController>().transform.position.z * CameraMover.multiplayer);
+        int score = (int)(Game.Find<PlayerController>().transform.position.z * CameraMover.multiplier);
         Assert.True(score > 0);
         Assert.Equal("Score:" + score, text);
     }
@@ -66,7 +66,7 @@ public class GameTests
         Game.Step("restart");
         Assert.DoesNotContain(GameObject.scene, g => g.name.EndsWith("(Clone)"));
         Assert.Equal("Score:0", Run("", 1));
-        Assert.True(CameraMover.multiplayer < 1.001f);
+        Assert.True(CameraMover.multiplier < 1.001f);
         Assert.False(Game.Step("quit"));
     }
 }

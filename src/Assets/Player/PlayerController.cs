@@ -16,23 +16,23 @@ public class PlayerController : MonoBehaviour
     {
         if (Input.GetKey(KeyCode.W))
         {
-            rb.AddForce(Vector3.forward * multiplayer * CameraMover.multiplayer);
+            rb.AddForce(Vector3.forward * multiplayer * CameraMover.multiplier);
             rb.AddTorque(Vector3.forward * (multiplayer / 2));
         }
         else if (Input.GetKey(KeyCode.S))
         {
-            rb.AddForce(-Vector3.forward * multiplayer * CameraMover.multiplayer);
+            rb.AddForce(-Vector3.forward * multiplayer * CameraMover.multiplier);
             rb.AddTorque(-Vector3.forward * (multiplayer / 2));
         }
         else if (Input.GetKey(KeyCode.D))
         {
-            rb.AddForce(Vector3.right * multiplayer * CameraMover.multiplayer);
+            rb.AddForce(Vector3.right * multiplayer * CameraMover.multiplier);
             rb.AddTorque(Vector3.right* (multiplayer / 2));
 
         }
         else if (Input.GetKey(KeyCode.A))
         {
-            rb.AddForce(-Vector3.right * multiplayer * CameraMover.multiplayer);
+            rb.AddForce(-Vector3.right * multiplayer * CameraMover.multiplier);
             rb.AddTorque(-Vector3.right * (multiplayer / 2));
         }
 

@@ -14,7 +14,7 @@ public class Score : MonoBehaviour
 
         if (transform.position.z >= 0)
         {
-            score = (int)(transform.position.z*CameraMover.multiplayer);
+            score = (int)(transform.position.z*CameraMover.multiplier);
         }
         txt.text ="Score:"+ score;
         if (transform.position.z < camTransform.transform.position.z)
