@@ -74,19 +74,19 @@ public class RoadSpawner : MonoBehaviour
 
             if (nums >= 80)
             {
-                GameObject spawnedRoad = Instantiate(road1, spawnPosition, spawnRotation);
+                Instantiate(road1, spawnPosition, spawnRotation);
             }
             else if(nums >= 60)
             {
-                GameObject spawnedRoad = Instantiate(road2, spawnPosition, spawnRotation);
+                Instantiate(road2, spawnPosition, spawnRotation);
             }
             else if(nums >= 40)
             {
-                GameObject spawnedRoad = Instantiate(road3, spawnPosition, spawnRotation);
+                Instantiate(road3, spawnPosition, spawnRotation);
             }
             else
             {
-                GameObject spawnedRoad = Instantiate(road4, spawnPosition, spawnRotation);
+                Instantiate(road4, spawnPosition, spawnRotation);
             }
             zPosition += 6f;
 

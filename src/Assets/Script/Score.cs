@@ -17,7 +17,7 @@ public class Score : MonoBehaviour
             score = (int)(transform.position.z*CameraMover.multiplier);
         }
         txt.text ="Score:"+ score;
-        if (transform.position.z < camTransform.transform.position.z)
+        if (transform.position.z < camTransform.position.z)
         {
            
 
